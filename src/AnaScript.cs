@@ -642,9 +642,9 @@ public class AnaScript : MonoBehaviour
 							// returns once such a toy exists in the drawn range.
 							for (; ; )
 							{
-								// Toy indices drawn here run from 0 to 246, because the int
+								// Toy indices drawn here run from 0 to 247, because the int
 								// overload of Random.Range excludes its upper bound.
-								rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+								rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 								if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 								{
 									Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -652,7 +652,7 @@ public class AnaScript : MonoBehaviour
 								}
 								else
 								{
-									rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+									rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 									if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 									{
 										Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -714,7 +714,7 @@ public class AnaScript : MonoBehaviour
 							rt.sizeDelta = new Vector2(100, 100);
 							for (; ; )
 							{
-								rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+								rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 								if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 								{
 									Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -722,7 +722,7 @@ public class AnaScript : MonoBehaviour
 								}
 								else
 								{
-									rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+									rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 									if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 									{
 										Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -778,7 +778,7 @@ public class AnaScript : MonoBehaviour
 							rt.sizeDelta = new Vector2(100, 100);
 							for (; ; )
 							{
-								rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+								rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 								if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 								{
 									Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -786,7 +786,7 @@ public class AnaScript : MonoBehaviour
 								}
 								else
 								{
-									rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+									rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 									if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 									{
 										Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -838,7 +838,7 @@ public class AnaScript : MonoBehaviour
 							rt.sizeDelta = new Vector2(100, 100);
 							for (; ; )
 							{
-								rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+								rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 								if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 								{
 									Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -846,7 +846,7 @@ public class AnaScript : MonoBehaviour
 								}
 								else
 								{
-									rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+									rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 									if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 									{
 										Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -895,7 +895,7 @@ public class AnaScript : MonoBehaviour
 							rt.sizeDelta = new Vector2(100, 100);
 							for (; ; )
 							{
-								rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+								rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 								if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 								{
 									Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -903,7 +903,7 @@ public class AnaScript : MonoBehaviour
 								}
 								else
 								{
-									rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+									rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 									if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 									{
 										Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -953,7 +953,7 @@ public class AnaScript : MonoBehaviour
 							rt.sizeDelta = new Vector2(100, 100);
 							for (; ; )
 							{
-								rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+								rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 								if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 								{
 									Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -961,7 +961,7 @@ public class AnaScript : MonoBehaviour
 								}
 								else
 								{
-									rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+									rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 									if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 									{
 										Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -1012,7 +1012,7 @@ public class AnaScript : MonoBehaviour
 							rt.sizeDelta = new Vector2(100, 100);
 							for (; ; )
 							{
-								rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+								rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 								if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 								{
 									Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -1020,7 +1020,7 @@ public class AnaScript : MonoBehaviour
 								}
 								else
 								{
-									rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+									rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 									if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 									{
 										Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -1072,7 +1072,7 @@ public class AnaScript : MonoBehaviour
 							rt.sizeDelta = new Vector2(100, 100);
 							for (; ; )
 							{
-								rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+								rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 								if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 								{
 									Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -1080,7 +1080,7 @@ public class AnaScript : MonoBehaviour
 								}
 								else
 								{
-									rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+									rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 									if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 									{
 										Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -1131,7 +1131,7 @@ public class AnaScript : MonoBehaviour
 							rt.sizeDelta = new Vector2(100, 100);
 							for (; ; )
 							{
-								rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+								rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 								if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 								{
 									Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -1139,7 +1139,7 @@ public class AnaScript : MonoBehaviour
 								}
 								else
 								{
-									rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+									rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 									if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 									{
 										Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -1193,7 +1193,7 @@ public class AnaScript : MonoBehaviour
 							rt.sizeDelta = new Vector2(100, 100);
 							for (; ; )
 							{
-								rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+								rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 								if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 								{
 									Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -1201,7 +1201,7 @@ public class AnaScript : MonoBehaviour
 								}
 								else
 								{
-									rastgelesayi2 = UnityEngine.Random.Range(0, 247);
+									rastgelesayi2 = UnityEngine.Random.Range(0, 248);
 									if (PlayerPrefs.GetInt("Oyuncak" + rastgelesayi2) != 1)
 									{
 										Oyuncak.GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
@@ -1461,7 +1461,7 @@ public class AnaScript : MonoBehaviour
 		{
 			ekranayari.scaleFactor = 1f;
 		}
-		else if (Screen.height > 1500 && Screen.height < 2000)
+		else if (Screen.height > 1499 && Screen.height < 2000)
 		{
 			ekranayari.scaleFactor = 2f;
 		}
