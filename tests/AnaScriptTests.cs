@@ -35,16 +35,6 @@ public class AnaScriptTests : IDisposable
 		File.Delete(dosya);
 	}
 
-	Action[] Secimler()
-	{
-		return new Action[] { oyun.Bir, oyun.iki, oyun.uc, oyun.dort, oyun.bes, oyun.alti, oyun.yedi, oyun.sekiz, oyun.dokuz, oyun.on };
-	}
-
-	Sprite[] Kareler(int yumurtaNo)
-	{
-		return new[] { oyun.yumurta1, oyun.yumurta2, oyun.yumurta3, oyun.yumurta4, oyun.yumurta5, oyun.yumurta6, oyun.yumurta7, oyun.yumurta8 }[yumurtaNo];
-	}
-
 	static Sprite Resmi(GameObject nesne)
 	{
 		return nesne.GetComponent<Image>().sprite;
@@ -52,7 +42,7 @@ public class AnaScriptTests : IDisposable
 
 	void Kir(int slot)
 	{
-		Secimler()[slot]();
+		new Action[] { oyun.Bir, oyun.iki, oyun.uc, oyun.dort, oyun.bes, oyun.alti, oyun.yedi, oyun.sekiz, oyun.dokuz, oyun.on }[slot]();
 		for (int i = 0; i < 4; i++)
 		{
 			oyun.YumurtaTiklandi();
@@ -112,7 +102,7 @@ public class AnaScriptTests : IDisposable
 	{
 		sahne.Baslat();
 		oyun.dort();
-		Sprite[] kareler = Kareler(oyun.rastgelesayi[3]);
+		Sprite[] kareler = new[] { oyun.yumurta1, oyun.yumurta2, oyun.yumurta3, oyun.yumurta4, oyun.yumurta5, oyun.yumurta6, oyun.yumurta7, oyun.yumurta8 }[oyun.rastgelesayi[3]];
 		for (int i = 1; i <= 4; i++)
 		{
 			oyun.YumurtaTiklandi();
