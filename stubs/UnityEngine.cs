@@ -41,7 +41,6 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component, new()
 		{
 			T bilesen = new T();
-			bilesen.gameObject = this;
 			bilesenler.Add(bilesen);
 			return bilesen;
 		}
@@ -54,8 +53,6 @@ namespace UnityEngine
 
 	public class Component : Object
 	{
-		public GameObject gameObject { get; internal set; }
-
 		// Calls the named method of this component, public or not, as Unity calls Awake, Start,
 		// Update and OnApplicationQuit.
 		public void SendMessage(string methodName)
