@@ -1257,6 +1257,10 @@ public class AnaScript : MonoBehaviour
 	IEnumerator Bekle()
 	{
 		RectTransform rt = Oyuncak.GetComponent<RectTransform>();
+		// The slot and the toy of this egg are read before the wait, so that a slot chosen or
+		// tapped during it changes neither.
+		int etrafno = PlayerPrefs.GetInt("EtrafNo");
+		int oyuncakno = rastgelesayi2;
 		yield return new WaitForSeconds(1f);
 
 		Yumurta.SetActive(false);
@@ -1265,16 +1269,15 @@ public class AnaScript : MonoBehaviour
 		ses.PlayOneShot(sesklipleri[3]);
 		Isik.SetActive(false);
 		rt.sizeDelta = new Vector2(300, 300);
-		// The toy is marked found only here, after the crack animation finishes. rastgelesayi2
-		// must still hold the index drawn at stage 1 of this egg.
-		PlayerPrefs.SetInt("Oyuncak" + rastgelesayi2, 1);
+		// The toy is marked found only here, after the crack animation finishes. oyuncakno holds
+		// the index drawn at stage 1 of this egg.
+		PlayerPrefs.SetInt("Oyuncak" + oyuncakno, 1);
 		PlayerPrefs.SetInt("Sayac", PlayerPrefs.GetInt("Sayac") + 1);
 
-		// EtrafNo is read back from PlayerPrefs, so the slot replaced here is the one chosen when
-		// this egg was selected. The egg sprite in that slot is swapped for the toy, shown at
-		// 150x150 instead of 250.
-		EtraftakiYumurtalar[PlayerPrefs.GetInt("EtrafNo")].GetComponent<Image>().sprite = oyuncaklar[rastgelesayi2];
-		EtraftakiYumurtalar[PlayerPrefs.GetInt("EtrafNo")].GetComponent<RectTransform>().sizeDelta = new Vector2(150, 150);
+		// etrafno is the slot chosen when this egg was selected. The egg sprite in that slot is
+		// swapped for the toy, shown at 150x150 instead of 250.
+		EtraftakiYumurtalar[etrafno].GetComponent<Image>().sprite = oyuncaklar[oyuncakno];
+		EtraftakiYumurtalar[etrafno].GetComponent<RectTransform>().sizeDelta = new Vector2(150, 150);
 
 		// Once Sayac passes 247, every found flag for indices 0 to 247 is cleared, so toys can be
 		// drawn again.

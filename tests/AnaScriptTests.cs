@@ -131,6 +131,16 @@ public class AnaScriptTests : IDisposable
 		Assert.Same(oyuncak, Resmi(oyun.Yumurta));
 		Assert.Equal(1, oyun.yumurtasayaci);
 		Assert.Equal(1, PlayerPrefs.GetInt("Sayac"));
+
+		// Another slot chosen and tapped during the one-second wait leaves this egg's slot and toy.
+		Kir(6);
+		int oyuncakno = oyun.rastgelesayi2;
+		oyun.iki();
+		oyun.YumurtaTiklandi();
+		Time.Advance(1);
+		Assert.Same(oyun.oyuncaklar[oyuncakno], Resmi(oyun.EtraftakiYumurtalar[6]));
+		Assert.Contains(Resmi(oyun.EtraftakiYumurtalar[1]), oyun.RastgeleYumurtalar);
+		Assert.Equal(1, PlayerPrefs.GetInt("Oyuncak" + oyuncakno));
 	}
 
 	[Fact]
