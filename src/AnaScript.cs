@@ -1400,8 +1400,7 @@ public class AnaScript : MonoBehaviour
 	{
 		//Level Yükleme
 		LevelYazisi.text = "LEVEL " + PlayerPrefs.GetInt("Level") + " COMPLETED!";
-		int sayi =  PlayerPrefs.GetInt("Level");
-		LevelYazisi2.text =  "LEVEL " + sayi;
+		LevelYazisi2.text =  "LEVEL " + PlayerPrefs.GetInt("Level");
 
 
 		// The completion panels and hidden objects are forced every frame while asama is 10, until
