@@ -199,8 +199,8 @@ public class AnaScript : MonoBehaviour
 	{
 
 		ses.PlayOneShot(sesklipleri[3]);
-		// Pages are kept within 1 to 21, matching the album's 21 pages.
-		if (suankisayfa < 21)
+		// Pages are kept within 1 to toplamsayfa, the album's 21 pages.
+		if (suankisayfa < toplamsayfa)
 		{
 			suankisayfa += 1;
 		}
@@ -1482,7 +1482,7 @@ public class AnaScript : MonoBehaviour
 		{
 		
 			// OyuncakKontrol[3] must carry a Text component; it shows the page counter.
-			OyuncakKontrol[3].GetComponent<Text>().text = suankisayfa + " / 21";
+			OyuncakKontrol[3].GetComponent<Text>().text = suankisayfa + " / " + toplamsayfa;
 			for (int i = 0; i < 12; i++)
 			{
 				
@@ -1497,7 +1497,7 @@ public class AnaScript : MonoBehaviour
 					
 					// Pages 1 to 20 hold 12 toys each (indices 0 to 239). Page 21 holds only 8
 					// (indices 240 to 247), 248 toys in all.
-					if(suankisayfa != 21)
+					if(suankisayfa != toplamsayfa)
 					{
 					// Page p, slot i maps to toy index (p - 1) * 12 + i. Page 3, slot 5 gives 2 *
 					// 12 + 5 = 29.
@@ -1547,7 +1547,7 @@ public class AnaScript : MonoBehaviour
 				}
 				else
 				{
-					if (suankisayfa != 21)
+					if (suankisayfa != toplamsayfa)
 					{
 						OyuncakGorunumler[i].GetComponent<Image>().sprite = oyuncaklar[(suankisayfa - 1) * 12 + i];
 						OyuncakGorunumler[i].GetComponent<Image>().color = Color.white;
